@@ -3,6 +3,27 @@ using System.Security.Cryptography.X509Certificates;
 namespace TalveZa
 {
     /// <summary>
+    /// Způsob ověření připojení ke službě
+    /// </summary>
+    public enum AuthenticationMethod
+    {
+        /// <summary>
+        /// Bez ověření
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// Ověření klientským certifikátem
+        /// </summary>
+        Certificate,
+
+        /// <summary>
+        /// Ověření jménem a heslem
+        /// </summary>
+        BasicAuthentication
+    }
+
+    /// <summary>
     /// Parametry připojení k webové službě
     /// </summary>
     // ReSharper disable once InconsistentNaming

@@ -421,6 +421,55 @@ namespace TalveZa
     }
 
     /// <summary>
+    /// COM rozhraní třídy SyvirexModul pro externí aplikaci
+    /// </summary>
+    [Guid("B94C8D37-6B7A-4E34-9EAC-895FFDCE7210")]
+    [ComVisible(true)]
+    // ReSharper disable once InconsistentNaming
+    public interface ISyvirexModul
+    {
+        /// <summary>
+        /// Osobní informace ve formátu XML (vrací webová služba)
+        /// </summary>
+        string PersonInfo { get; }
+
+        /// <summary>
+        /// Popis poslední zachycené chyby
+        /// </summary>
+        string LastErrorMessage { get; }
+
+        /// <summary>
+        /// Nastavuje konfiguraci pro připojaní WS
+        /// </summary>
+        bool SetWSConfig(string configFileName);
+
+        /// <summary>
+        /// Provede dotaz na info dané Osoby
+        /// </summary>
+        bool GetPersonInfo(string personID);
+
+        /// <summary>
+        /// Nahrání certifikátu pro danou osobu
+        /// </summary>
+        bool UploadCert(string personID);
+
+        /// <summary>
+        /// Přidá certifikát do seznamu certifikátu pro metodu UploadCert
+        /// </summary>
+        void AddCertificate(string type, string content);
+
+        /// <summary>
+        /// Vyčistí seznam certifikátů
+        /// </summary>
+        void ClearCertList();
+
+        /// <summary>
+        /// Vrací počet certifikátů v seznamu
+        /// </summary>
+        int GetCountCertList();
+    }
+
+    /// <summary>
     /// Třída pro COM rozhraní do externí aplikace
     /// Jméno třídy musí být v tomto formátu a nesmí se měnit, stejně tak GUID rozhraní a třídy, které jsou v ní obsažené
     /// </summary>

@@ -158,6 +158,21 @@ namespace TalveZa.GalroTec {
 	}
     
     /// <summary>
+    ///  Jméno elementu, kterým se zapíše personReference.Item
+    ///</summary>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://registry.example/schema/1.0/preukaz/", IncludeInSchema=false)]
+	public enum ItemChoiceType {
+		
+		/// <remarks/>
+		certificateSN,
+		
+		/// <remarks/>
+		advRegNumber,
+	}
+    
+    /// <summary>
     ///  Výměna osobního certifikátu.
     ///</summary>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
