@@ -371,6 +371,16 @@ namespace TalveZa
                 return null;
             }
 
+            //Nastavení proxy
+            if (!String.IsNullOrEmpty(ConnectionParameters.ProxyHost))
+            {
+                var proxyUri = new UriBuilder(ConnectionParameters.ProxyHost);
+                if (ConnectionParameters.ProxyPort != null)
+                    proxyUri.Port = (int)ConnectionParameters.ProxyPort;
+                binding.ProxyAddress = proxyUri.Uri;
+                binding.UseDefaultWebProxy = false;
+            }
+
             //Nastavení ověření
             if (ConnectionParameters.AuthenticationMethod == AuthenticationMethod.Certificate)
             {

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Xunit;
 
@@ -35,6 +36,21 @@ namespace TalveZa.Tests
                 Assert.False(modul.SetWSConfig(file));
                 Assert.StartsWith(message, modul.LastErrorMessage);
             }
+        }
+
+        [Fact]
+        public void SetWSConfig_ReportsUnreadableCertificate()
+        {
+            var modul = new SyvirexModul();
+            var certificates = Path.Combine(AppContext.BaseDirectory, "certs");
+
+            Assert.False(modul.SetWSConfig(TestConfig.Write("https://localhost/preukaz",
+                TestConfig.Certificate(Path.Combine(certificates, "client.p12"), "<Password>spatne</Password>"))));
+            Assert.StartsWith("Chyba při načtení certifikátu z PKCS12: ", modul.LastErrorMessage);
+
+            Assert.False(modul.SetWSConfig(TestConfig.Write("https://localhost/preukaz",
+                TestConfig.Certificate(Path.Combine(certificates, "missing.p12"), ""))));
+            Assert.StartsWith("Error while preparing connection parameters: ", modul.LastErrorMessage);
         }
     }
 }

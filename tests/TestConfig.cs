@@ -12,6 +12,12 @@ namespace TalveZa.Tests
 
         private static readonly string Folder = Directory.CreateTempSubdirectory("talveza-tests").FullName;
 
+        public static string Certificate(string file, string password)
+        {
+            return "<AuthenticationMethod>Certificate</AuthenticationMethod><CertificateAuthentication><Certificate>"
+                   + file + "</Certificate>" + password + "</CertificateAuthentication>";
+        }
+
         public static string Write(string content)
         {
             var path = Path.Combine(Folder, Guid.NewGuid() + ".xml");
