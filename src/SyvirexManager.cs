@@ -87,8 +87,12 @@ namespace TalveZa
             finally
             {
                 // This runs on success and failure alike. A new client is built for every call, so
-                // a later SetWSConfig applies to the next request.
-                ws.Close();
+                // a later SetWSConfig applies to the next request. A channel that Close cannot
+                // close, a faulted one for instance, is aborted so that the error above stays.
+                try
+                { ws.Close(); }
+                catch (Exception)
+                { ws.Abort(); }
             }
 
             //prevedeme vysledek do XML formatu
@@ -180,7 +184,10 @@ namespace TalveZa
             }
             finally
             {
-                ws.Close();
+                try
+                { ws.Close(); }
+                catch (Exception)
+                { ws.Abort(); }
             }
             return true;
         }
