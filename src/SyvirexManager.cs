@@ -56,10 +56,7 @@ namespace TalveZa
 
             personInfo pInfo;
             //priprava parametru dotazu
-            var pRequest = new personReference();
-            {
-                pRequest.Item = personID;
-            }
+            var pRequest = new personReference { Item = personID };
 
             //priprava klienta pro WS
             var ws = PrepareClientWS();
