@@ -135,7 +135,6 @@ namespace TalveZa.GalroTec {
 		
 		/// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
         public ItemChoiceType ItemElementName
         {
 			get {
